@@ -299,14 +299,14 @@ public partial class User_Usertalk_ImgUpdateLoad : BasePage
     {
         PicTure_BLL pb = new PicTure_BLL();
         List<PicTure> piclist=new List<PicTure>();
-        piclist= pb.GetPicTureList(categid, null);
+        piclist= pb.GetPicTureList(getViewState, null);
         int i;
         for(i=0;i<piclist.Count;i++)
         {
             pb.DelPic(piclist[i].ID);
         }
         PicCateg_BLL pc = new PicCateg_BLL();
-        pc.Del(categid);
+        pc.Del(getViewState);
         Response.Write("<script>location.href='CategList.aspx'</script>");
     }
 }

@@ -1,0 +1,27 @@
+using System;
+using System.Collections.Generic;
+using System.Web.Security;
+using System.Web.UI.WebControls;
+
+/// <summary>
+/// 登录页 ~/user/login.aspx
+/// </summary>
+public partial class User_Login : System.Web.UI.Page
+{
+    protected TextBox txtUserName;
+    protected TextBox txtPassword;
+    protected Label lblMessage;
+
+    //用户名和密码正确则登录，并回到来时的页面
+    protected void btnLogin_Click(object sender, EventArgs e)
+    {
+        List<int> ids = SqlHelper.Query("SELECT id FROM users WHERE name = @p0 AND password = @p1",
+            r => r.GetInt32(0), txtUserName.Text, txtPassword.Text);
+        if (ids.Count == 0)
+        {
+            lblMessage.Text = "用户名或密码错误！";
+            return;
+        }
+        FormsAuthentication.RedirectFromLoginPage(ids[0].ToString(), false);
+    }
+}
