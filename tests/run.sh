@@ -10,8 +10,9 @@ t=$(mktemp -d)
 PORT=$PORT ./start.sh > "$t/start.log" 2>&1 &
 site=$!
 trap 'kill $site; rm -rf "$t"' EXIT
+n=0
 until curl -sf -o /dev/null -m 60 "$B/user/login.aspx"; do
-    kill -0 $site 2>/dev/null || { cat "$t/start.log"; exit 1; }
+    kill -0 $site 2>/dev/null && [ $((n += 1)) -lt 300 ] || { cat "$t/start.log"; exit 1; }
     sleep 1
 done
 
