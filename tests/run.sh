@@ -51,6 +51,9 @@ get "$PAGE" > /dev/null
 check "visitor not signed in is sent to the sign-in page" 'grep -q "^Location: .*/user/login.aspx?ReturnUrl=" "$t/head"'
 login t_alice wrong
 check "wrong password is refused" 'has "$t/out.html" "用户名或密码错误" && lacks "$t/jar" AUTH'
+rm -f "$t/jar"; get "$B/user/login.aspx" > "$t/login.html"
+post "$t/login.html" -d txtUserName=t_bob -d txtPassword=pw2 -d btnLogin=x "$B/user/login.aspx" > /dev/null
+check "sign-in with no ReturnUrl goes to the album page" 'grep -q "^Location: .*/User/Usertalk/ImgUpdateLoad.aspx" "$t/head"'
 
 # 相册列表：只有自己的相册，13 个相册分两页
 login t_alice pw1
