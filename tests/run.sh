@@ -38,10 +38,12 @@ field() { sed -n "s/.*id=\"$2\" value=\"\([^\"]*\)\".*/\1/p" "$1"; }
 # 以页面 $1 的 ViewState 回发，其余参数交给 curl
 post() { local f=$1; shift; curl -s -c "$t/jar" -b "$t/jar" -D "$t/head" --data-urlencode "__VIEWSTATE=$(field "$f" __VIEWSTATE)" --data-urlencode "__EVENTVALIDATION=$(field "$f" __EVENTVALIDATION)" "$@"; }
 get() { curl -s -c "$t/jar" -b "$t/jar" -D "$t/head" "$@"; }
+# 以用户名 $1、密码 $2 在登录页 $3（默认带 ReturnUrl 回到相册页）登录
 login() {
+    local u=${3-$B/user/login.aspx?ReturnUrl=%2fUser%2fUsertalk%2fImgUpdateLoad.aspx}
     rm -f "$t/jar"
-    get "$B/user/login.aspx?ReturnUrl=%2fUser%2fUsertalk%2fImgUpdateLoad.aspx" > "$t/login.html"
-    post "$t/login.html" -d "txtUserName=$1" -d "txtPassword=$2" -d btnLogin=x "$B/user/login.aspx?ReturnUrl=%2fUser%2fUsertalk%2fImgUpdateLoad.aspx" > "$t/out.html"
+    get "$u" > "$t/login.html"
+    post "$t/login.html" -d "txtUserName=$1" -d "txtPassword=$2" -d btnLogin=x "$u" > "$t/out.html"
 }
 # 在相册列表 $1 中点击标题为 $2 的相册
 open_album() { local name=$(grep -o "name=\"[^\"]*\" id=\"[^\"]*\" src=\"[^\"]*\" alt=\"$2\"" "$1" | cut -d'"' -f2); post "$1" -d "$name.x=5" -d "$name.y=5" "$PAGE"; }
@@ -51,8 +53,7 @@ get "$PAGE" > /dev/null
 check "visitor not signed in is sent to the sign-in page" 'grep -q "^Location: .*/user/login.aspx?ReturnUrl=" "$t/head"'
 login t_alice wrong
 check "wrong password is refused" 'has "$t/out.html" "用户名或密码错误" && lacks "$t/jar" AUTH'
-rm -f "$t/jar"; get "$B/user/login.aspx" > "$t/login.html"
-post "$t/login.html" -d txtUserName=t_bob -d txtPassword=pw2 -d btnLogin=x "$B/user/login.aspx" > /dev/null
+login t_bob pw2 "$B/user/login.aspx"
 check "sign-in with no ReturnUrl goes to the album page" 'grep -q "^Location: .*/User/Usertalk/ImgUpdateLoad.aspx" "$t/head"'
 
 # 相册列表：只有自己的相册，13 个相册分两页
