@@ -25,7 +25,7 @@ public partial class User_Usertalk_ImgUpdateLoad : BasePage
     public Guid categid;
     public Guid getViewState
     {
-        get { return (Guid)this.Session["CategId"]; }
+        get { return this.Session["CategId"] == null ? Guid.Empty : (Guid)this.Session["CategId"]; }
         set { this.Session["CategId"] = value; }
     }
     protected void Page_Load(object sender, EventArgs e)
@@ -169,7 +169,7 @@ public partial class User_Usertalk_ImgUpdateLoad : BasePage
             {
                 if (piccateg.State == 4)
                 {
-                    Response.Write("<script>window.open('../UserZone/Pic/PhotoPws.aspx?CategID=" + HttpUtility.JavaScriptStringEncode(Request.QueryString["CategID"]) + "','newwindow','height=150,width=300,top=200,left=200,toolbar=no,menubar=no,scrollbars=no, resizable=no,location=no, status=no');</script>");
+                    Response.Write("<script>window.open('../UserZone/Pic/PhotoPws.aspx?CategID=" + HttpUtility.JavaScriptStringEncode(categid1) + "','newwindow','height=150,width=300,top=200,left=200,toolbar=no,menubar=no,scrollbars=no, resizable=no,location=no, status=no');</script>");
                     Response.End();
                 }
             }
@@ -196,7 +196,7 @@ public partial class User_Usertalk_ImgUpdateLoad : BasePage
         }
         else if (Request.QueryString["PicPws"] != null)
         {
-            if (Request.QueryString["PicPws"] == piccateg.PicCategPws && !this.IsPostBack)
+            if (Request.QueryString["PicPws"] == piccateg.PicCategPws)
             {
                 B_User buser = new B_User();
                 type = "密码设置";
@@ -283,7 +283,10 @@ public partial class User_Usertalk_ImgUpdateLoad : BasePage
         //用下拉列表框， 中的数据来初始化它下面的（Label）Page.的值
         for (int i = 1; i <= pagetotle; i++)
         {
-            DropDownList2.Items.Add(i.ToString());
+            if (DropDownList2.Items.FindByValue(i.ToString()) == null)
+            {
+                DropDownList2.Items.Add(i.ToString());
+            }
         }
         
     }

@@ -26,7 +26,8 @@ INSERT INTO albums (id, user_id, title, state) SELECT printf('00000901-0000-4000
 INSERT INTO albums (id, user_id, title, state) VALUES ('00000902-0000-4000-8000-000000000001', 902, 'B01', 1);
 WITH RECURSIVE n(i) AS (SELECT 1 UNION ALL SELECT i + 1 FROM n WHERE i < 13)
 INSERT INTO pictures (id, album_id, url) SELECT printf('00000001-%04d-4000-8000-%012d', a.rowid, i), a.id, printf('/UpLoad/%s-%02d.jpg', a.title, i)
-    FROM albums a, n WHERE (a.title = 'A01') OR (a.title IN ('A02', 'B01') AND i <= 3);
+    FROM albums a, n WHERE (a.title = 'A01') OR (a.title IN ('A02', 'A04', 'B01') AND i <= 3);
+UPDATE albums SET password = 'pp' WHERE title = 'A04';
 SQL
 
 pass=0; fail=0
@@ -45,8 +46,8 @@ login() {
     get "$u" > "$t/login.html"
     post "$t/login.html" -d "txtUserName=$1" -d "txtPassword=$2" -d btnLogin=x "$u" > "$t/out.html"
 }
-# 在相册列表 $1 中点击标题为 $2 的相册
-open_album() { local name=$(grep -o "name=\"[^\"]*\" id=\"[^\"]*\" src=\"[^\"]*\" alt=\"$2\"" "$1" | cut -d'"' -f2); post "$1" -d "$name.x=5" -d "$name.y=5" "$PAGE"; }
+# 在相册列表 $1 中点击标题为 $2 的相册，回发到 $3（默认相册页）
+open_album() { local name=$(grep -o "name=\"[^\"]*\" id=\"[^\"]*\" src=\"[^\"]*\" alt=\"$2\"" "$1" | cut -d'"' -f2); post "$1" -d "$name.x=5" -d "$name.y=5" "${3-$PAGE}"; }
 
 # 未登录转到登录页，密码错误不能登录
 get "$PAGE" > /dev/null
@@ -59,6 +60,8 @@ check "sign-in with no ReturnUrl goes to the album page" 'grep -q "^Location: .*
 # 相册列表：只有自己的相册，13 个相册分两页
 login t_alice pw1
 check "sign-in returns to the album page" 'grep -q "^Location: .*/User/Usertalk/ImgUpdateLoad.aspx" "$t/head"'
+get "$PAGE?CategID=0" > "$t/none.html"
+check "CategID before any album is opened shows an empty album" 'grep -q "^HTTP/1.1 200" "$t/head" && has "$t/none.html" "<span id=\"Allnum1\">0</span>"'
 get "$PAGE" > "$t/list.html"
 check "list shows the user's own albums, twelve on page 1" 'has "$t/list.html" "alt=\"A01\"" && has "$t/list.html" "alt=\"A12\"" && lacks "$t/list.html" "alt=\"A13\"" && lacks "$t/list.html" B01'
 check "13 albums: Allnum 13 and a link to page 2" 'has "$t/list.html" "<span id=\"Allnum\">13</span>" && has "$t/list.html" "Currentpage=2>下一页"'
@@ -75,6 +78,9 @@ get "$PAGE?Currentpage1=2&CategID=0" > "$t/album2.html"
 check "the 下一页 link shows the 13th picture" 'has "$t/album.html" "?Currentpage1=2&CategID=0>下一页" && has "$t/album2.html" "/UpLoad/A01-13.jpg" && [ $(count "$t/album2.html" "src=\"/UpLoad/") = 1 ]'
 post "$t/album.html" -d __EVENTTARGET=DropDownList2 -d __EVENTARGUMENT= -d DropDownList2=2 "$PAGE" > /dev/null
 check "choosing 2 in DropDownList2 goes to page 2 of the album" 'grep -q "^Location: .*ImgUpdateLoad.aspx?Currentpage1=2&CategID=0" "$t/head"'
+get "$PAGE?PicPws=pp" > "$t/pws.html"
+open_album "$t/pws.html" A04 "$PAGE?PicPws=pp" > "$t/album.html"
+check "the right album password shows its pictures" '[ $(count "$t/album.html" "src=\"/UpLoad/A04-") = 3 ] && has "$t/album.html" "t_alice--A04 密码设置"'
 
 # 删除相册及其图片
 get "$PAGE" > "$t/list.html"
