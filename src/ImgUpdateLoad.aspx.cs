@@ -300,6 +300,12 @@ public partial class User_Usertalk_ImgUpdateLoad : BasePage
     //删除相册
     protected void LinkButton1_Click(object sender, EventArgs e)
     {
+        //会话丢失时不知道是哪个相册，不删
+        if (getViewState == Guid.Empty)
+        {
+            Fun.MessBox("没有选中的相册，请重新打开相册！", this.Page);
+            return;
+        }
         PicTure_BLL pb = new PicTure_BLL();
         List<PicTure> piclist=new List<PicTure>();
         piclist= pb.GetPicTureList(getViewState, null);

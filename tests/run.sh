@@ -89,6 +89,11 @@ check "a second album shows its own pictures" '[ $(count "$t/album.html" "src=\"
 post "$t/album.html" -d '__EVENTTARGET=dltPicList$ctl00$LinkButton1' -d __EVENTARGUMENT= "$PAGE" > "$t/del.html"
 check "deleting sends the browser to CategList.aspx" 'has "$t/del.html" "location.href='"'CategList.aspx'"'"'
 check "album and its pictures are deleted, others kept" '[ "$(sqlite3 "$DB" "SELECT (SELECT count(*) FROM albums WHERE user_id = 901), (SELECT count(*) FROM albums WHERE title = '"'A02'"'), (SELECT count(*) FROM pictures WHERE url LIKE '"'/UpLoad/A02-%'"'), (SELECT count(*) FROM pictures WHERE url LIKE '"'/UpLoad/A01-%'"'), (SELECT count(*) FROM pictures WHERE url LIKE '"'/UpLoad/B01-%'"')")" = "12|0|0|13|3" ]'
+get "$PAGE" > "$t/list.html"
+open_album "$t/list.html" A04 > "$t/album.html"
+sed -i /ASP.NET_SessionId/d "$t/jar"
+post "$t/album.html" -d '__EVENTTARGET=dltPicList$ctl00$LinkButton1' -d __EVENTARGUMENT= "$PAGE" > "$t/del.html"
+check "a delete after the session is lost deletes nothing and says so" 'lacks "$t/del.html" CategList.aspx && has "$t/del.html" "请重新打开相册" && [ "$(sqlite3 "$DB" "SELECT count(*) FROM pictures WHERE url LIKE '"'/UpLoad/A04-%'"'")" = 3 ]'
 get "$B/User/Usertalk/CategList.aspx" > "$t/categ.html"
 check "CategList.aspx lists the albums left" 'has "$t/categ.html" "<li>A01</li>" && has "$t/categ.html" "<li>A13</li>" && lacks "$t/categ.html" A02'
 
