@@ -23,7 +23,7 @@ public partial class User_Usertalk_ImgUpdateLoad : BasePage
     public int intervieweeID;
     protected string content;
     public Guid categid;
-    public Guid getViewState
+    public Guid SessionCategID
     {
         get { return this.Session["CategId"] == null ? Guid.Empty : (Guid)this.Session["CategId"]; }
         set { this.Session["CategId"] = value; }
@@ -154,7 +154,7 @@ public partial class User_Usertalk_ImgUpdateLoad : BasePage
         dltCategList.SelectedIndex = e.Item.ItemIndex;
         string categid1 = ((ImageButton)e.CommandSource).CommandArgument;
         categid = new Guid(categid1);
-        getViewState = categid;
+        SessionCategID = categid;
         piccateg = categ1.GetPicCateg(categid);
         if (currentUser == 0)
         {
@@ -217,7 +217,7 @@ public partial class User_Usertalk_ImgUpdateLoad : BasePage
 
         List<PicTure> picCateglist = new List<PicTure>();
 
-        picCateglist = ptb.GetPicTureList(getViewState, null);
+        picCateglist = ptb.GetPicTureList(SessionCategID, null);
         if (Request.Form["DropDownList2"] != null)
         {
             nowPage = Convert.ToInt32(Request.Form["DropDownList2"]);
@@ -301,21 +301,21 @@ public partial class User_Usertalk_ImgUpdateLoad : BasePage
     protected void LinkButton1_Click(object sender, EventArgs e)
     {
         //会话丢失时不知道是哪个相册，不删
-        if (getViewState == Guid.Empty)
+        if (SessionCategID == Guid.Empty)
         {
             Fun.MessBox("没有选中的相册，请重新打开相册！", this.Page);
             return;
         }
         PicTure_BLL pb = new PicTure_BLL();
         List<PicTure> piclist=new List<PicTure>();
-        piclist= pb.GetPicTureList(getViewState, null);
+        piclist= pb.GetPicTureList(SessionCategID, null);
         int i;
         for(i=0;i<piclist.Count;i++)
         {
             pb.DelPic(piclist[i].ID);
         }
         PicCateg_BLL pc = new PicCateg_BLL();
-        pc.Del(getViewState);
+        pc.Del(SessionCategID);
         Response.Write("<script>location.href='CategList.aspx'</script>");
     }
 }
