@@ -215,9 +215,9 @@ public partial class User_Usertalk_ImgUpdateLoad : BasePage
         int nowPage, curPage;
         PicTure_BLL ptb = new PicTure_BLL();
 
-        List<PicTure> picCateglist = new List<PicTure>();
+        List<PicTure> piclist = new List<PicTure>();
 
-        picCateglist = ptb.GetPicTureList(SessionCategID, null);
+        piclist = ptb.GetPicTureList(SessionCategID, null);
         if (Request.Form["DropDownList2"] != null)
         {
             nowPage = Convert.ToInt32(Request.Form["DropDownList2"]);
@@ -235,7 +235,7 @@ public partial class User_Usertalk_ImgUpdateLoad : BasePage
         }
 
         System.Web.UI.WebControls.PagedDataSource pds = new System.Web.UI.WebControls.PagedDataSource();
-        pds.DataSource = picCateglist;
+        pds.DataSource = piclist;
         pds.AllowPaging = true;//允许分页符
         pds.PageSize = 12;//显示page的大小
         pds.CurrentPageIndex = curPage - 1;
@@ -243,7 +243,7 @@ public partial class User_Usertalk_ImgUpdateLoad : BasePage
         dltPicList.DataSource = pds;
         dltPicList.DataBind();
 
-        this.Allnum1.Text = picCateglist.Count.ToString();
+        this.Allnum1.Text = piclist.Count.ToString();
         int pagetotle = pds.PageCount; //获取总页数
         int nowpage = pds.CurrentPageIndex;//当前页号
         int uppage = curPage - 1;
