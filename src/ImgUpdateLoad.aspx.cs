@@ -16,7 +16,7 @@ public partial class User_Usertalk_ImgUpdateLoad : BasePage
     public string CategName = "";
     protected String UserID = "";
     protected string type = "";
-    PicCateg_BLL categ1 = new PicCateg_BLL();
+    PicCateg_BLL categbll = new PicCateg_BLL();
     PicCateg piccateg = new PicCateg();
     B_User buser = new B_User();
     public string username;
@@ -155,7 +155,7 @@ public partial class User_Usertalk_ImgUpdateLoad : BasePage
         string categid1 = ((ImageButton)e.CommandSource).CommandArgument;
         categid = new Guid(categid1);
         SessionCategID = categid;
-        piccateg = categ1.GetPicCateg(categid);
+        piccateg = categbll.GetPicCateg(categid);
         if (currentUser == 0)
         {
             this.Page.Response.Redirect("~/user/login.aspx");
